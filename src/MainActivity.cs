@@ -18,7 +18,7 @@ namespace Install_WhatsApp_on_Tablet
         public LinearLayout without_sim_layout;
         /// <summary>
         /// Static, so it is shared by every MainActivity instance; it stays true from the start of
-        /// a show request until an ad is shown.
+        /// a show request until that request ends.
         /// </summary>
         public static bool IsAdInQueue = false;
         public AdView banner1,banner2;

@@ -51,16 +51,16 @@ namespace Install_WhatsApp_on_Tablet
         }
 
         /// <summary>
-        /// Async void: callers cannot await it, and it polls every 100 ms until the ad loads, with
-        /// no timeout.
+        /// Async void: callers cannot await it, and it polls every 100 ms until the ad loads, for
+        /// at most 5 s; an ad still not loaded shows nothing.
         /// </summary>
         public async void ShowInterstitialAd( Activity activity)
         {
             MainActivity.IsAdInQueue = true;
 
-            while (true)
+            for (int polls = 0; ; polls++)
             {
-                    if (interstitialAd.IsLoaded)
+                    if (interstitialAd.IsLoaded || polls == 50)
                     {
                         interstitialAd.Show();
 

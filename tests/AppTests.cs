@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
+using Android.Gms.Ads;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
@@ -62,6 +64,20 @@ namespace Install_WhatsApp_on_Tablet
             }
             Assert.Equal(new[] { 1, 1, 2, 2, 2 }, shown);
             Assert.Equal(5, MainActivity.CLICKSCOUNT);
+        }
+
+        [Fact]
+        public async Task FailedInterstitialLoadFreesItsTurn()
+        {
+            InterstitialAd.NoFill = true;
+            Device.Launch(typeof(MainActivity).Assembly);
+            Device.Tap("guid_layout");
+            InterstitialAd.NoFill = false;
+            await Task.Delay(7000);
+            Device.Back();
+            MainActivity.CLICKSCOUNT = 0;
+            Device.Tap("guid_layout");
+            Assert.Contains("interstitial", output.ToString());
         }
 
         [Theory]

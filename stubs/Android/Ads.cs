@@ -1,5 +1,5 @@
-// Stand-in for Google Mobile Ads (Android.Gms.Ads): every request is filled at once, and an ad
-// shown is one printed line.
+// Stand-in for Google Mobile Ads (Android.Gms.Ads): a request is filled at once unless NoFill is
+// set, and an ad shown is one printed line.
 using System;
 using Android.Content;
 using Android.Views;
@@ -25,13 +25,14 @@ namespace Android.Gms.Ads
 
         public string AdUnitId { get; set; }
         public bool IsLoaded { get; private set; }
+        public static bool NoFill;
 
-        public void LoadAd(AdRequest request) => IsLoaded = true;
+        public void LoadAd(AdRequest request) => IsLoaded = !NoFill;
 
         // A shown ad is used up until it is loaded again.
         public void Show()
         {
-            Console.WriteLine($"interstitial {AdUnitId}");
+            if (IsLoaded) Console.WriteLine($"interstitial {AdUnitId}");
             IsLoaded = false;
         }
     }
