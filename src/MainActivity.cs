@@ -103,7 +103,7 @@ namespace Install_WhatsApp_on_Tablet
                 myADmob.ShowInterstitialAd(this);
             }
             CLICKSCOUNT++;
-            var intent = new Intent(this, typeof(Guid));
+            var intent = new Intent(this, typeof(Guide));
             StartActivity(intent);
         }
 

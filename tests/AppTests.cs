@@ -34,7 +34,7 @@ namespace Install_WhatsApp_on_Tablet
 
         [Theory]
         [InlineData("with_sim_layout", typeof(OnTabWithSim), "whatsapp_main")]
-        [InlineData("guid_layout", typeof(Guid), "whatsapp_windows_btn")]
+        [InlineData("guid_layout", typeof(Guide), "whatsapp_windows_btn")]
         [InlineData("without_sim_layout", typeof(Without_Sim), "without_sim")]
         [InlineData("syn_diffrent_device", typeof(Resources.layout.Whatsapp_Sync_device), "whatsapp_sync_device")]
         public void MenuItemOpensItsScreenWithBanner(string id, Type screen, string layout)

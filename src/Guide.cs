@@ -9,7 +9,7 @@ using Android.Gms.Ads;
 namespace Install_WhatsApp_on_Tablet
 {
     [Activity(Label = "")]
-    public class Guid : Activity
+    public class Guide : Activity
     {
         public AdView banner;
         protected override void OnCreate(Bundle savedInstanceState)
