@@ -22,7 +22,7 @@ namespace Install_WhatsApp_on_Tablet
         /// </summary>
         public static bool IsAdInQueue = false;
         public AdView banner1,banner2;
-        public MyAdmob myADmob;
+        public MyAdmob myAdmob;
         /// <summary>
         /// With 2, the ad is requested on clicks 0, 2, 4 and so on of CLICKSCOUNT, so every second
         /// menu tap.
@@ -42,7 +42,7 @@ namespace Install_WhatsApp_on_Tablet
             }
             // Created before base.OnCreate; the constructor starts loading the first interstitial
             // right away.
-            myADmob = new MyAdmob(Resources.GetString(Resource.String.admob_interstital_id),this);
+            myAdmob = new MyAdmob(Resources.GetString(Resource.String.admob_interstital_id),this);
             base.OnCreate(bundle);
             this.SetContentView(Resource.Layout.activity_main);
             banner1 = FindViewById<AdView>(Resource.Id.adView1);
@@ -75,7 +75,7 @@ namespace Install_WhatsApp_on_Tablet
             // and the count still goes up, so that turn is lost.
             if (CLICKSCOUNT % CLICKSTOADSHOW == 0 && !IsAdInQueue)
             {
-                myADmob.ShowInterstitialAd(this);
+                myAdmob.ShowInterstitialAd(this);
             }
             // The count is raised before navigating, so the next tap is off-turn and shows no ad.
             CLICKSCOUNT++;
@@ -89,7 +89,7 @@ namespace Install_WhatsApp_on_Tablet
         {
             if (CLICKSCOUNT % CLICKSTOADSHOW == 0 && !IsAdInQueue)
             {
-                myADmob.ShowInterstitialAd(this);
+                myAdmob.ShowInterstitialAd(this);
             }
             CLICKSCOUNT++;
             var intent = new Intent(this, typeof(OnTabWithSim));
@@ -100,7 +100,7 @@ namespace Install_WhatsApp_on_Tablet
         {
             if (CLICKSCOUNT % CLICKSTOADSHOW == 0 && !IsAdInQueue)
             {
-                myADmob.ShowInterstitialAd(this);
+                myAdmob.ShowInterstitialAd(this);
             }
             CLICKSCOUNT++;
             var intent = new Intent(this, typeof(Guide));
@@ -111,7 +111,7 @@ namespace Install_WhatsApp_on_Tablet
         {
             if (CLICKSCOUNT % CLICKSTOADSHOW == 0 && !IsAdInQueue)
             {
-                myADmob.ShowInterstitialAd(this);
+                myAdmob.ShowInterstitialAd(this);
             }
             CLICKSCOUNT++;
             
