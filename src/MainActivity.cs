@@ -125,7 +125,7 @@ namespace Install_WhatsApp_on_Tablet
         /// No handler in this file is hooked to this method. If it runs with no focused view,
         /// CurrentFocus is null.
         /// </summary>
-        private void mLyout_Click(object sender, System.EventArgs e)
+        private void mLayout_Click(object sender, System.EventArgs e)
         {
             InputMethodManager imm = (InputMethodManager)GetSystemService(Android.Content.Context.InputMethodService);
             imm.HideSoftInputFromWindow(CurrentFocus.WindowToken, 0);
